@@ -1,0 +1,10 @@
+namespace Dalrazo.Captura.Api.CasosDeUso.Abstracciones.Recogida
+{
+    public interface IIntegracionCrea
+    {
+        public class integracion
+        {
+            public string p_idDalrazo;
+        }
+    }
+}
